@@ -11,9 +11,6 @@ public enum IncentiveType
 public class HeyZapManager : MonoBehaviour
 {
 
-    static HZInterstitialAd.AdDisplayListener fd;
-    static HZIncentivizedAd.AdDisplayListener fe;
-
     static bool hadSfx = false;
     static bool hadMusic = false;
 
