@@ -121,14 +121,13 @@ public class HeyZapManager : MonoBehaviour
     }
     public static bool IsIntersitialReady()
     {
-        bool tmp = false;
-        tmp = HZInterstitialAd.isAvailable("default");
-        if (!tmp)
+        bool available = HZInterstitialAd.isAvailable("default");
+        if (!available)
         {
 
             HZInterstitialAd.fetch("default");
         }
-        return tmp;
+        return available;
 
     }
     public static void ShowInterstitial()
@@ -139,14 +138,13 @@ public class HeyZapManager : MonoBehaviour
 
     public static bool IsRewardedReady()
     {
-        bool tmp = false;
-        tmp = HZIncentivizedAd.isAvailable("default");
-        if (!tmp)
+        bool available = HZIncentivizedAd.isAvailable("default");
+        if (!available)
         {
 
             HZIncentivizedAd.fetch("default");
         }
-        return tmp;
+        return available;
     }
     public static void ShowRewarded(IncentiveType type, int amount = 0, Action callback = null)
     {
