@@ -7,13 +7,11 @@ public class HeyzapAds
     public const int FLAG_DISABLE_AUTOMATIC_FETCHING = 1;
     public const int FLAG_DISABLE_OFFERWALL_MENU_OPTIONS = 2;
     public static string publisherId;
-    public static int flags;
     public static bool noFill = false;
 
     public static void start(string publisherId, int flags)
     {
         HeyzapAds.publisherId = publisherId;
-        HeyzapAds.flags = flags;
     }
 }
 
